@@ -17,6 +17,7 @@ namespace RoboconTimer.Tests
     {
         static readonly string IniFile = Application.ExecutablePath.Remove(Application.ExecutablePath.Length - 3, 3) + "ini";
         static readonly string LogFile = Application.StartupPath + "\\" + "RoboconTimerLog.txt";
+        static readonly FieldInfo WaveBuffer = typeof(Form1).GetField("waveBuffer", BindingFlags.NonPublic | BindingFlags.Instance);
         readonly int logStart;
         readonly Form1 form;
         Exception thrown;
@@ -97,7 +98,6 @@ namespace RoboconTimer.Tests
         public void StartACountsDownThenUpOnBothWindowsWithItsBeepsAndStopsAtTime1()
         {
             var sounds = new ResourceManager("RoboconTimer.Properties.Resources", typeof(Form1).Assembly);
-            FieldInfo waveBuffer = typeof(Form1).GetField("waveBuffer", BindingFlags.NonPublic | BindingFlags.Instance);
             var shown = new List<string>();
             var played = new List<string>();
             byte[] wave = null;
@@ -111,7 +111,7 @@ namespace RoboconTimer.Tests
                 {
                     shown.Add(both);
                 }
-                var buffer = (byte[])waveBuffer.GetValue(form);
+                var buffer = (byte[])WaveBuffer.GetValue(form);
                 if (buffer != wave)
                 {
                     wave = buffer;
@@ -284,7 +284,7 @@ namespace RoboconTimer.Tests
             Item("Exit").PerformClick();
             Assert.True(display.IsDisposed);
             Assert.True(File.Exists(IniFile));
-            Assert.Null(typeof(Form1).GetField("waveBuffer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+            Assert.Null(WaveBuffer.GetValue(form));
             Assert.EndsWith(": Terminating", NewLog().Last());
         }
     }
